@@ -4,11 +4,7 @@ using ArtOfTest.WebAii.Core;
 using ArtOfTest.WebAii.TestTemplates;
 using ArtOfTest.WebAii.Controls;
 using ArtOfTest.WebAii.Controls.HtmlControls;
-using ArtOfTest.WebAii.Controls.HtmlControls.HtmlAsserts;
-using ArtOfTest.WebAii.Win32.Dialogs;
 using ArtOfTest.WebAii.ObjectModel;
-using ArtOfTest.WebAii.Silverlight;
-using ArtOfTest.WebAii.Silverlight.UI;
 using AutomationExample.ScreenObjects;
 
 namespace Automation.Tests.SampleTest.NUnit
@@ -33,7 +29,7 @@ namespace Automation.Tests.SampleTest.NUnit
         /// Runs once after all tests in the fixture, shutting down the framework after the per-test
         /// CleanUp calls.
         /// </summary>
-        [TestFixtureTearDown]
+        [OneTimeTearDown]
         public void FixtureCleanup()
         {
             ShutDown();
@@ -57,6 +53,21 @@ namespace Automation.Tests.SampleTest.NUnit
             // Asserts the exact string typed at line 50, so both literals must change together;
             // InnerText must match it exactly, including case and spacing.
             Assert.AreEqual("Automation Test", screen.Div1.InnerText, "Elements are not equal");
+        }
+
+        [Test]
+        public void ScreenFindsElementsAgainAfterPageReload()
+        {
+            Manager.LaunchNewBrowser(BrowserType.InternetExplorer);
+            ActiveBrowser.NavigateTo("http://localhost/HTMLTestpage.htm");
+            var screen = new HtmlMainScreen(ActiveBrowser.Find);
+            screen.TextField1.Text = "Before";
+
+            ActiveBrowser.NavigateTo("http://localhost/HTMLTestpage.htm");
+            screen.TextField1.Text = "After";
+            screen.OkButton.Click();
+
+            Assert.AreEqual("After", screen.Div1.InnerText);
         }
     }
 }

@@ -22,11 +22,11 @@ namespace AutomationExample.ScreenObjects
             get { return Get<HtmlInputText>(htmlFindExpression("id=field1")); }
         }
 
-        private HtmlFindExpression htmlFindExpression(string p)
+        private HtmlFindExpression htmlFindExpression(string clause)
         {
             // Wraps a single "id=..." clause; the expression takes an array so several clauses
             // could be combined.
-            return new HtmlFindExpression(new[] { p });
+            return new HtmlFindExpression(new[] { clause });
         }
 
         public HtmlDiv Div1

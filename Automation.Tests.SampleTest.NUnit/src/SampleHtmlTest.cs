@@ -50,7 +50,7 @@ namespace Automation.Tests.SampleTest.NUnit
 
             screen.OkButton.Click();
 
-            // Asserts the exact string typed at line 50, so both literals must change together;
+            // Asserts the exact string typed above, so both literals must change together;
             // InnerText must match it exactly, including case and spacing.
             Assert.AreEqual("Automation Test", screen.Div1.InnerText, "Elements are not equal");
         }
